@@ -5,14 +5,10 @@ namespace WinTT
     using CSharp___DllImport;
     using CSharp___DllImport.Phone;
     using Microsoft.Phone.Controls;
-    using Microsoft.Phone.Shell;
     using Microsoft.Phone.Tasks;
-    using Microsoft.Phone.UserData;
-    using System.Windows.Resources;
 
 
     using WP7RootToolsSDK;
-    using WP7RootToolsSDK.Tasks;
     using System.Windows.Controls;
     using System.IO.IsolatedStorage;
 
