@@ -5,9 +5,9 @@ namespace WinTT
 #pragma warning disable 0649
     public partial class InfoPage
     {
-        internal System.Windows.Controls.TextBlock asd;
-        internal System.Windows.Controls.TextBlock asdback;
-        internal System.Windows.Controls.TextBlock azerty2;
-        internal System.Windows.Controls.TextBlock azerty25;
+        internal System.Windows.Controls.TextBlock ContrastColorText;
+        internal System.Windows.Controls.TextBlock BackgroundColorText;
+        internal System.Windows.Controls.TextBlock TitleText;
+        internal System.Windows.Controls.TextBlock VersionText;
     }
 }

@@ -21,28 +21,27 @@ namespace WinTT
         public InfoPage()
         {
             InitializeComponent();
-            string rm ;
-            rm= WP7RootToolsSDK.Registry.GetStringValue(RegistryHyve.LocalMachine, @"ControlPanel\Themes","CurrentTheme");
+            string currentTheme = WP7RootToolsSDK.Registry.GetStringValue(RegistryHyve.LocalMachine, @"ControlPanel\Themes","CurrentTheme");
             // Only theme "1" and "0" are handled; any other value or a missing key leaves both
             // text boxes with their XAML text.
-            if (rm == "1")
+            if (currentTheme == "1")
             {
                 // The subkey name must match CurrentTheme, so each branch reads from its own
                 // subkey.
-                this.asd.Text = WP7RootToolsSDK.Registry.GetStringValue(RegistryHyve.LocalMachine, @"ControlPanel\Themes\1", "ContrastColor");
-                this.asdback.Text = WP7RootToolsSDK.Registry.GetStringValue(RegistryHyve.LocalMachine, @"ControlPanel\Themes\1", "PageBackgroundColor");
+                this.ContrastColorText.Text = WP7RootToolsSDK.Registry.GetStringValue(RegistryHyve.LocalMachine, @"ControlPanel\Themes\1", "ContrastColor");
+                this.BackgroundColorText.Text = WP7RootToolsSDK.Registry.GetStringValue(RegistryHyve.LocalMachine, @"ControlPanel\Themes\1", "PageBackgroundColor");
 
             }
-            if (rm == "0")
+            if (currentTheme == "0")
             {
-                this.asd.Text = WP7RootToolsSDK.Registry.GetStringValue(RegistryHyve.LocalMachine, @"ControlPanel\Themes\0", "ContrastColor");
-                this.asdback.Text = WP7RootToolsSDK.Registry.GetStringValue(RegistryHyve.LocalMachine, @"ControlPanel\Themes\0", "PageBackgroundColor");
+                this.ContrastColorText.Text = WP7RootToolsSDK.Registry.GetStringValue(RegistryHyve.LocalMachine, @"ControlPanel\Themes\0", "ContrastColor");
+                this.BackgroundColorText.Text = WP7RootToolsSDK.Registry.GetStringValue(RegistryHyve.LocalMachine, @"ControlPanel\Themes\0", "PageBackgroundColor");
 
             }
             // Text is set after InitializeComponent, since the named elements exist only once it
             // has run.
-            azerty25.Text = "Version: " + CSharp___DllImport.ManifestAppInfo.Info.Version;
-            azerty2.Text = CSharp___DllImport.ManifestAppInfo.Info.Title;
+            VersionText.Text = "Version: " + CSharp___DllImport.ManifestAppInfo.Info.Version;
+            TitleText.Text = CSharp___DllImport.ManifestAppInfo.Info.Title;
 
 
 

@@ -27,7 +27,7 @@ public class WinTTTests
         return output.ToString();
     }
 
-    // The Text of each TextBlock of a new Info page, in the order of its view: azerty2, azerty25, asd, asdback.
+    // The Text of each TextBlock of a new Info page, in the order of its view: TitleText, VersionText, ContrastColorText, BackgroundColorText.
     private static string[] InfoTexts()
     {
         return new InfoPage().Elements.OfType<TextBlock>().Select(text => text.Text).ToArray();
