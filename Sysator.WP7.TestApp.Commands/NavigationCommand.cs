@@ -11,9 +11,8 @@ namespace Sysator.WP7.TestApp.Commands
         {
             if (parameter == null)
                 return false;
-            Uri uri = null;
             // Relative addresses are rejected.
-            return Uri.TryCreate(parameter.ToString(), UriKind.Absolute, out uri);
+            return Uri.TryCreate(parameter.ToString(), UriKind.Absolute, out _);
         }
 
         public event EventHandler CanExecuteChanged;
